@@ -7,7 +7,7 @@ namespace UnityStandardAssets.Vehicles.Aeroplane
     {
         public Text CheckpointText;
 
-        AeroplaneController Temp;
+        AeroplaneController Controller;
 
         /// <summary>
         /// Each flag lets its ad show once per scene load, because Update sees the static
@@ -24,8 +24,8 @@ namespace UnityStandardAssets.Vehicles.Aeroplane
             GoogleMobileAdsScript.Instance.RequestInterstitial();
     
             ShowLevelCompleteAd = true;
-            Temp = FindObjectOfType<AeroplaneController>();
-            Temp.CheckpointsCompleted = 0;
+            Controller = FindObjectOfType<AeroplaneController>();
+            Controller.CheckpointsCompleted = 0;
         }
 
         // Update is called once per frame
@@ -56,7 +56,7 @@ namespace UnityStandardAssets.Vehicles.Aeroplane
             if (col.gameObject.tag == "Warning")
             {
                 print("okay");
-                Temp.CheckpointsCompleted++;
+                Controller.CheckpointsCompleted++;
                
             }
                 
